@@ -13,7 +13,7 @@ public class Piece_Animals : MonoBehaviour
 	// Use this for initialization
 	void Start()
 	{
-		TeldetixAli.ShowAddBanner (TeldetixAli.TeldetixAdPostion.BottomCenter);
+		DorbeVan.ShowAddBanner (DorbeVan.TeldetixAdPostion.BottomCenter);
 		// The cutting button starts disabled. Only the final stage of Remove_Skin_p turns it on.
 		GameObject.Find("Cuttin_Button").GetComponent<tk2dButton>().enabled = false;
 		// Sets up the scene for counter_Selction values 0 to 3. Any other value shows no indicator

@@ -218,11 +218,13 @@ public class AnimalTests : SceneTest
 			("spoon_pick_B", "wait:11.1", "on"),
 			("fire_on_Button", "wait:10.1", "off"),
 		};
+		// Two steps end on the hand hint rather than on a button.
+		bool Ready (string next) => next == "indication-hand" ? Shown (next) : On<tk2dButton> (next);
 		foreach (var (tap, wait, next) in steps) {
 			Play (tap);
-			Assert.False (next == "indication-hand" ? Shown (next) : On<tk2dButton> (next), tap);
+			Assert.False (Ready (next), tap);
 			Play (wait);
-			Assert.True (next == "indication-hand" ? Shown (next) : On<tk2dButton> (next), tap);
+			Assert.True (Ready (next), tap);
 		}
 		Assert.False (Shown ("meat (2)"));
 		Assert.True (Shown ("tika (2)"));

@@ -51,6 +51,16 @@ public abstract class SceneTest
 		Assert.Equal (y, actual.y, 3);
 	}
 
+	/// <summary>The two handlers open store pages, each its own.</summary>
+	protected static void AssertOpenTwoPages (string first, string second)
+	{
+		Play (first);
+		string page = Player.UrlOpened;
+		Play (second);
+		Assert.NotNull (page);
+		Assert.NotEqual (page, Player.UrlOpened);
+	}
+
 	/// <summary>"Next scene": SceneNumber set and the scene "LoadingScene" asked for.</summary>
 	protected static void AssertNextScene (int number)
 	{

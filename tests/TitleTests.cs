@@ -11,11 +11,7 @@ public class TitleTests : SceneTest
 		Play ("Menu_Manger", "wait:3.1");
 		AssertAt (0.19f, 0.82f, LocalAt ("TITLE"));
 		Assert.True (Emitting ("shower_particl"));
-		Play ("Rate_us");
-		string rate = Player.UrlOpened;
-		Play ("More_Games");
-		Assert.NotNull (rate);
-		Assert.NotEqual (rate, Player.UrlOpened);
+		AssertOpenTwoPages ("Rate_us", "More_Games");
 		Play ("Play_Button");
 		AssertNextScene (1);
 	}
@@ -36,11 +32,7 @@ public class TitleTests : SceneTest
 		Assert.Null (Player.SceneAsked);
 		Play ("wait:1.05");
 		AssertNextScene (1);
-		Play ("rateus");
-		string rate = Player.UrlOpened;
-		Play ("moregames");
-		Assert.NotNull (rate);
-		Assert.NotEqual (rate, Player.UrlOpened);
+		AssertOpenTwoPages ("rateus", "moregames");
 	}
 
 	[Fact]

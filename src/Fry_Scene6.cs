@@ -1008,9 +1008,12 @@ public class Fry_Scene6 : MonoBehaviour {
 			iTween.MoveTo (GameObject.Find ("tika"), iTween.Hash ("position", new Vector3 (-2.1f, -2.33f, 0), "time", 1f, "easetype", iTween.EaseType.linear));
 			iTween.MoveTo (GameObject.Find ("tika (1)"), iTween.Hash ("position", new Vector3 (-2.97f, -2.26f, 0), "time", 1f, "easetype", iTween.EaseType.linear));
 			iTween.MoveTo (GameObject.Find ("tika (2)"), iTween.Hash ("position", new Vector3 (-2.24f, -1.88f, 0), "time", 1f, "easetype", iTween.EaseType.linear));
+			GameObject.Find ("tika").transform.parent = GameObject.Find ("plate").transform;
+			GameObject.Find ("tika (1)").transform.parent = GameObject.Find ("plate").transform;
+			GameObject.Find ("tika (2)").transform.parent = GameObject.Find ("plate").transform;
 			yield return new WaitForSeconds (1f);
-			// The pan leaves after the food has moved off it. The pieces are still children of the
-			// pan, but their own world-space tweens carry them to the plate.
+			// The pan leaves after the food has moved off it. The pieces were re-parented from the
+			// pan to the plate, so they stay on the plate.
 			iTween.MoveTo (GameObject.Find ("fry_ban"), iTween.Hash ("position", new Vector3 (11.64f, -0.33f, 0), "time", 1f, "easetype", iTween.EaseType.linear,"islocal",true));
 			yield return new WaitForSeconds (1f);
 			iTween.MoveTo (GameObject.Find ("stove (1)"), iTween.Hash ("position", new Vector3 (11.64f, -0.33f, 0), "time", 1f, "easetype", iTween.EaseType.linear,"islocal",true));
@@ -1024,6 +1027,9 @@ public class Fry_Scene6 : MonoBehaviour {
 			iTween.MoveTo (GameObject.Find ("fry-sticks"), iTween.Hash ("position", new Vector3 (-2.1f, -2.33f, 0), "time", 1f, "easetype", iTween.EaseType.linear));
 			iTween.MoveTo (GameObject.Find ("fry-sticks (1)"), iTween.Hash ("position", new Vector3 (-2.97f, -2.26f, 0), "time", 1f, "easetype", iTween.EaseType.linear));
 			iTween.MoveTo (GameObject.Find ("fry-sticks (2)"), iTween.Hash ("position", new Vector3 (-2.24f, -1.88f, 0), "time", 1f, "easetype", iTween.EaseType.linear));
+			GameObject.Find ("fry-sticks").transform.parent = GameObject.Find ("plate").transform;
+			GameObject.Find ("fry-sticks (1)").transform.parent = GameObject.Find ("plate").transform;
+			GameObject.Find ("fry-sticks (2)").transform.parent = GameObject.Find ("plate").transform;
 			yield return new WaitForSeconds (1f);
 			iTween.MoveTo (GameObject.Find ("fry_ban"), iTween.Hash ("position", new Vector3 (11.64f, -0.33f, 0), "time", 1f, "easetype", iTween.EaseType.linear,"islocal",true));
 			GameObject.Find ("slide (1)").GetComponent<AudioSource> ().Play ();
@@ -1042,6 +1048,9 @@ public class Fry_Scene6 : MonoBehaviour {
 			iTween.MoveTo (GameObject.Find ("roasted-leg"), iTween.Hash ("position", new Vector3 (-2.1f, -2.33f, 0), "time", 1f, "easetype", iTween.EaseType.linear));
 			iTween.MoveTo (GameObject.Find ("roasted-leg (1)"), iTween.Hash ("position", new Vector3 (-2.97f, -2.26f, 0), "time", 1f, "easetype", iTween.EaseType.linear));
 			iTween.MoveTo (GameObject.Find ("roasted-leg (2)"), iTween.Hash ("position", new Vector3 (-2.24f, -1.88f, 0), "time", 1f, "easetype", iTween.EaseType.linear));
+			GameObject.Find ("roasted-leg").transform.parent = GameObject.Find ("plate").transform;
+			GameObject.Find ("roasted-leg (1)").transform.parent = GameObject.Find ("plate").transform;
+			GameObject.Find ("roasted-leg (2)").transform.parent = GameObject.Find ("plate").transform;
 			yield return new WaitForSeconds (1f);
 			iTween.MoveTo (GameObject.Find ("fry_ban"), iTween.Hash ("position", new Vector3 (11.64f, -0.33f, 0), "time", 1f, "easetype", iTween.EaseType.linear,"islocal",true));
 			yield return new WaitForSeconds (1f);
@@ -1057,6 +1066,9 @@ public class Fry_Scene6 : MonoBehaviour {
 			iTween.MoveTo (GameObject.Find ("gulls-grill"), iTween.Hash ("position", new Vector3 (-2.1f, -2.33f, 0), "time", 1f, "easetype", iTween.EaseType.linear));
 			iTween.MoveTo (GameObject.Find ("gulls-grill (1)"), iTween.Hash ("position", new Vector3 (-2.97f, -2.26f, 0), "time", 1f, "easetype", iTween.EaseType.linear));
 			iTween.MoveTo (GameObject.Find ("gulls-grill (2)"), iTween.Hash ("position", new Vector3 (-2.24f, -1.88f, 0), "time", 1f, "easetype", iTween.EaseType.linear));
+			GameObject.Find ("gulls-grill").transform.parent = GameObject.Find ("plate").transform;
+			GameObject.Find ("gulls-grill (1)").transform.parent = GameObject.Find ("plate").transform;
+			GameObject.Find ("gulls-grill (2)").transform.parent = GameObject.Find ("plate").transform;
 			yield return new WaitForSeconds (1f);
 			iTween.MoveTo (GameObject.Find ("fry_ban"), iTween.Hash ("position", new Vector3 (11.64f, -0.33f, 0), "time", 1f, "easetype", iTween.EaseType.linear,"islocal",true));
 			yield return new WaitForSeconds (1f);

@@ -350,7 +350,7 @@ public class Piece_Animals : MonoBehaviour
 				GameObject.Find("6").GetComponent<SpriteRenderer>().enabled = true;
 				// On the sixth piece the whole-body sprite is hidden, because all six piece
 				// sprites now cover it.
-				GameObject.Find("body").GetComponent<SpriteRenderer>().enabled = false;
+				GameObject.Find(GameManager.Instance.counter_Selction == 3 ? "bdy" : "body").GetComponent<SpriteRenderer>().enabled = false;
 				GameObject.Find("1").GetComponent<Animator>().enabled = false;
 				GameObject.Find("particle1 (1)").GetComponent<AudioSource>().Play();			
 				GameObject.Find("Spiral_02.1.2 Fairydust").GetComponent<ParticleSystem>().Play();

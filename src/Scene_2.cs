@@ -29,8 +29,9 @@ public class Scene_2 : MonoBehaviour {
 		GameObject.Find ("tyre").GetComponent<Animator> ().enabled = true;
 		GameObject.Find ("tyre (1)").GetComponent<Animator> ().enabled = true;
 		iTween.MoveTo(GameObject.Find("bg"),iTween.Hash("Position",new Vector3(-7.00f,.93f,0),"time",5f,"easetype",iTween.EaseType.linear));
-		// Hidden as soon as the truck starts, so the scene cannot be skipped mid drive.
-		GameObject.Find ("Next_Button (1)").SetActive (false);
+		// Hidden as soon as the truck starts, so the scene cannot be skipped mid drive. A later tap
+		// finds it already hidden.
+		GameObject.Find ("Next_Button (1)")?.SetActive (false);
 		// Matches the 5 second background scroll so the tyres stop when the scene stops.
 		yield return new WaitForSeconds (5f);
 

@@ -231,6 +231,8 @@ public class AnimalTests : SceneTest
 		Assert.Equal (1f, Named ("salt-powder_fil").GetComponent<Image> ().fillAmount);
 		Play ("fire_off_Button");
 		Assert.True (On<Button> ("Eat_Button"));
+		// In the scene the cooked pieces sit in the pan, as its children.
+		Named ("tika").transform.parent = Named ("fry_ban").transform;
 		Play ("Tikka_Ready", "wait:6.1");
 		Assert.False (On<Button> ("Eat_Button"));
 		AssertAt (-2.1f, -2.33f, At ("tika"));

@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>Jobs 6 to 14: the animal play-through, from the huts to the meal.</summary>
+/// <summary>The animal play-through, from the huts to the meal.</summary>
 public class AnimalTests : SceneTest
 {
 	static int Choice => GameManager.Instance.counter_Selction;

@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>The rules and branches the jobs rest on: the per-animal branches, presses past the last stage.</summary>
+/// <summary>The rules and branches the scenes rest on: the per-animal branches, presses past the last stage.</summary>
 public class RuleTests : SceneTest
 {
 	[Theory]

@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>Jobs 15 to 18: the second play-through's scenes.</summary>
+/// <summary>The second play-through's scenes.</summary>
 public class SecondTests : SceneTest
 {
 	[Fact]

@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>Jobs 1 to 5: the title screens, LoadingScene, Escape and the ads.</summary>
+/// <summary>The title screens, LoadingScene, Escape and the ads.</summary>
 public class TitleTests : SceneTest
 {
 	[Fact]

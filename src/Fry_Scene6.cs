@@ -14,12 +14,12 @@ public class Fry_Scene6 : MonoBehaviour {
 	/// Counts knife presses. Its value picks the cut in knif_Cutting_p: 1 is onion, 2 is chilli, 3
 	/// is tomato. Any other value runs no branch, so the knife only moves back.
 	/// </summary>
-	int counter=0;
+	int knife_Presses=0;
 	/// <summary>
 	/// Counts oil bottle presses. 1 pours oil into the bowl before the meat is added. 2 pours oil
 	/// into the pan after marinating.
 	/// </summary>
-	int counter1=0;
+	int oil_Presses=0;
 	/// <summary>
 	/// Not read or written anywhere in this class.
 	/// </summary>
@@ -33,7 +33,7 @@ public class Fry_Scene6 : MonoBehaviour {
 	/// Counts big-spoon presses. Values 1 to 3 move "meat", "meat (1)" and "meat (2)" in that
 	/// order, and the third press also ends the stage.
 	/// </summary>
-	int count=0;
+	int spoon_Presses=0;
 
 	// Use this for initialization
 	void Start () {
@@ -112,12 +112,12 @@ public class Fry_Scene6 : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// The counter is raised before the coroutine starts because the coroutine reads it to choose
-	/// the cut. The knife button stays disabled until the next ingredient has been placed.
+	/// knife_Presses is raised before the coroutine starts because the coroutine reads it to choose the
+	/// cut. The knife button stays disabled until the next ingredient has been placed.
 	/// </summary>
 	public void knif_Cutting()
 	{
-		counter ++;
+		knife_Presses ++;
 		GameObject.Find ("button (1)").GetComponent<AudioSource> ().Play ();
 		GameObject.Find ("Gud").GetComponent<ParticleSystem>().Play();
 		GameObject.Find ("indication-hand (1)").GetComponent<SpriteRenderer> ().enabled = false;
@@ -136,7 +136,7 @@ public class Fry_Scene6 : MonoBehaviour {
 	/// </summary>
 	IEnumerator knif_Cutting_p()
 	{
-		if (counter == 1) {
+		if (knife_Presses == 1) {
 			yield return new WaitForSeconds (2f);
 			iTween.MoveTo (GameObject.Find ("knife"), iTween.Hash ("position", new Vector3 (2.1f, -2.19f, 0), "time", 1f, "easetype", iTween.EaseType.linear));
 			yield return new WaitForSeconds (1f);
@@ -164,7 +164,7 @@ public class Fry_Scene6 : MonoBehaviour {
 			GameObject.Find ("indi").GetComponent<SpriteRenderer> ().enabled = true;
  
 		} 
-		else if (counter == 2) {
+		else if (knife_Presses == 2) {
 			yield return new WaitForSeconds (2f);
 			iTween.MoveTo (GameObject.Find ("knife"), iTween.Hash ("position", new Vector3 (2.1f, -2.19f, 0), "time", 1f, "easetype", iTween.EaseType.linear));
 			yield return new WaitForSeconds (1f);
@@ -193,7 +193,7 @@ public class Fry_Scene6 : MonoBehaviour {
 			GameObject.Find ("indi").GetComponent<SpriteRenderer> ().enabled = true;
  
 		}
-		else if (counter == 3) {
+		else if (knife_Presses == 3) {
 			yield return new WaitForSeconds (2f);
 			iTween.MoveTo (GameObject.Find ("knife"), iTween.Hash ("position", new Vector3 (2.1f, -2.19f, 0), "time", 1f, "easetype", iTween.EaseType.linear));
 			yield return new WaitForSeconds (1f);
@@ -278,7 +278,7 @@ public class Fry_Scene6 : MonoBehaviour {
 
 	/// <summary>
 	/// Mirrors the onion pick-up. The knife is enabled last, and the next knife press raises
-	/// counter to 2.
+	/// knife_Presses to 2.
 	/// </summary>
 	IEnumerator Chilli_Button_P()
 	{
@@ -336,7 +336,7 @@ public class Fry_Scene6 : MonoBehaviour {
 
 	/// <summary>
 	/// Handler for the whole tomato. It mirrors Chilli_Button, and the knife press it enables
-	/// raises counter to 3.
+	/// raises knife_Presses to 3.
 	/// </summary>
 	public void Tamto_Button()
 	{
@@ -553,7 +553,7 @@ public class Fry_Scene6 : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Shared by both oil pours. counter1 is raised here before the coroutine starts, and the
+	/// Shared by both oil pours. oil_Presses is raised here before the coroutine starts, and the
 	/// coroutine chooses the bowl pour or the pan pour from it.
 	/// </summary>
 	public void oil_Button()
@@ -561,7 +561,7 @@ public class Fry_Scene6 : MonoBehaviour {
 		GameObject.Find ("button (1)").GetComponent<AudioSource> ().Play ();
 		GameObject.Find ("Gud").GetComponent<ParticleSystem>().Play();
 		GameObject.Find ("oil_button").GetComponent<tk2dButton> ().enabled = false;
-		counter1++;
+		oil_Presses++;
 
 		iTween.RotateTo (GameObject.Find ("oil_button"), iTween.Hash ("z",90,"time", 1f, "easetype", iTween.EaseType.linear));
 		StartCoroutine (oil_Button_p());
@@ -573,7 +573,7 @@ public class Fry_Scene6 : MonoBehaviour {
 	/// </summary>
 	IEnumerator oil_Button_p()
 	{
-		if (counter1 == 1) {
+		if (oil_Presses == 1) {
 			yield return new WaitForSeconds (1f);
 			GameObject.Find ("jg-032316-sfx-dropping-change (1)").GetComponent<AudioSource> ().Play ();
 			float fill_amount = 0.01f;
@@ -604,7 +604,7 @@ public class Fry_Scene6 : MonoBehaviour {
 			GameObject.Find ("deer (1)").GetComponent<tk2dButton> ().enabled = true;
 		}
 
-		else if (counter1 == 2) {
+		else if (oil_Presses == 2) {
 			yield return new WaitForSeconds (1f);
 			GameObject.Find ("jg-032316-sfx-dropping-change (1)").GetComponent<AudioSource> ().Play ();
 			float fill_amount = 0.01f;
@@ -762,19 +762,19 @@ public class Fry_Scene6 : MonoBehaviour {
 		yield return new WaitForSeconds (1f);
 		iTween.MoveTo (GameObject.Find ("oil_button"), iTween.Hash ("position", new Vector3 (3.71f, 0.65f, 0), "time", 1f, "easetype", iTween.EaseType.linear,"islocal",true));
 		yield return new WaitForSeconds (1f);
-		// The re-enabled oil button takes counter1 to 2, which selects the pan pour.
+		// The re-enabled oil button takes oil_Presses to 2, which selects the pan pour.
 		GameObject.Find ("oil_button").GetComponent<tk2dButton> ().enabled=true;
 	}
 
 	/// <summary>
-	/// Each press moves one meat piece, in the order set by count. The button stays disabled until
+	/// Each press moves one meat piece, in the order set by spoon_Presses. The button stays disabled until
 	/// the move ends.
 	/// </summary>
 	public void spoon_pick_B()
 	{
 		GameObject.Find ("spoon_Pick_B").GetComponent<tk2dButton> ().enabled = false;
-		count++;
-		Debug.Log (count);
+		spoon_Presses++;
+		Debug.Log (spoon_Presses);
 		GameObject.Find ("button (1)").GetComponent<AudioSource> ().Play ();
 		GameObject.Find ("Gud").GetComponent<ParticleSystem>().Play();
 		GameObject.Find ("big-spoon").GetComponent<SpriteRenderer> ().enabled = true;
@@ -783,12 +783,12 @@ public class Fry_Scene6 : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Three separate ifs rather than else-if. Only one matches, because count changes only in
+	/// Three separate ifs rather than else-if. Only one matches, because spoon_Presses changes only in
 	/// spoon_pick_B.
 	/// </summary>
 	IEnumerator spoon_pick_B_p()
 	{
-		if (count == 1) {
+		if (spoon_Presses == 1) {
 			yield return new WaitForSeconds (1f);
 			iTween.RotateTo (GameObject.Find ("big-spoon"), iTween.Hash ("z", 20, "time", 1f, "easetype", iTween.EaseType.linear,"islocal",true));
 			yield return new WaitForSeconds (1f);
@@ -819,7 +819,7 @@ public class Fry_Scene6 : MonoBehaviour {
 			yield return new WaitForSeconds (1f);
 			GameObject.Find ("spoon_Pick_B").GetComponent<tk2dButton> ().enabled = true;
 		}
-		if (count == 2) {
+		if (spoon_Presses == 2) {
 			yield return new WaitForSeconds (1f);
 			iTween.RotateTo (GameObject.Find ("big-spoon"), iTween.Hash ("z", 20, "time", 1f, "easetype", iTween.EaseType.linear,"islocal",true));
 			yield return new WaitForSeconds (1f);
@@ -844,7 +844,7 @@ public class Fry_Scene6 : MonoBehaviour {
 			yield return new WaitForSeconds (1f);
 			GameObject.Find ("spoon_Pick_B").GetComponent<tk2dButton> ().enabled = true;
 		}
-		if (count == 3) {
+		if (spoon_Presses == 3) {
 			yield return new WaitForSeconds (1f);
 			iTween.RotateTo (GameObject.Find ("big-spoon"), iTween.Hash ("z", 20, "time", 1f, "easetype", iTween.EaseType.linear,"islocal",true));
 			yield return new WaitForSeconds (1f);
